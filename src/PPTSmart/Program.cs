@@ -1,0 +1,12 @@
+using LectureMaster;
+
+namespace PPTSmart
+{
+	class Program
+	{
+		static void Main()
+		{
+			new BlueToothHelper().ServerConnectThread();
+		}
+	}
+}
