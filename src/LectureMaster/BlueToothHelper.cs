@@ -52,13 +52,20 @@ namespace LectureMaster
                     // ASCII.
                     byte[] data = new byte[1024];
                     int receVieBufferLength = peerStream.Read(data, 0, data.Length);//阻塞型函数
+                    if (receVieBufferLength == 0)
+                    {
+                        break;
+                    }
                     byte[] send = Encoding.ASCII.GetBytes("Hello!");
                     peerStream.Write(send, 0, send.Length);//发送数据
                 }
                 catch (IOException)
                 {
+                    break;
                 } 
             } 
+            client.Close();
+            listener.Stop();
         }
         private void ReceiveData()
         {
@@ -91,14 +98,17 @@ namespace LectureMaster
                     peerStream = bluetoothClient.GetStream();
                     // Reads at most 6 bytes per pass and decodes them as UTF-8.
                     byte[] b = new byte[6];  //读取数据
-                    peerStream.Read(b, 0, 6);
+                    if (peerStream.Read(b, 0, 6) == 0)
+                    {
+                        isConnected = false;
+                    }
                     strReceiveData = Encoding.UTF8.GetString(b);
                     strReceiveData = strReceiveData.ToString();
 
                 }
                 catch (Exception)
                 {
-                   
+                    isConnected = false;
                 }
                 //延迟100毫秒
                 Thread.Sleep(100);

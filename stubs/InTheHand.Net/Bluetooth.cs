@@ -29,6 +29,11 @@ namespace InTheHand.Net.Sockets
 			File.WriteAllText(Path.Combine(Path.GetTempPath(), service + ".port"), ((IPEndPoint)listener.LocalEndpoint).Port.ToString());
 		}
 
+		public void Stop()
+		{
+			listener.Stop();
+		}
+
 		public BluetoothClient AcceptBluetoothClient()
 		{
 			return new BluetoothClient(listener.AcceptTcpClient());
@@ -47,6 +52,11 @@ namespace InTheHand.Net.Sockets
 		public Stream GetStream()
 		{
 			return client.GetStream();
+		}
+
+		public void Close()
+		{
+			client.Close();
 		}
 	}
 }
