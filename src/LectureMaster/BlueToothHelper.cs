@@ -51,8 +51,8 @@ namespace LectureMaster
                     // Every read, whatever its length, is answered with one "Hello!" reply in
                     // ASCII.
                     byte[] data = new byte[1024];
-                    int receVieBufferLength = peerStream.Read(data, 0, data.Length);//阻塞型函数
-                    if (receVieBufferLength == 0)
+                    int receivedLength = peerStream.Read(data, 0, data.Length);//阻塞型函数
+                    if (receivedLength == 0)
                     {
                         break;
                     }
@@ -103,7 +103,6 @@ namespace LectureMaster
                         isConnected = false;
                     }
                     strReceiveData = Encoding.UTF8.GetString(b);
-                    strReceiveData = strReceiveData.ToString();
 
                 }
                 catch (Exception)
