@@ -42,8 +42,7 @@ namespace PPTSmart
 		{
 			// Little-endian: b[0] is the low byte, so {0x41,0x00} gives 'A'; needs at least 2
 			// bytes.
-			char c = (char)(((b[1] & 0xFF) << 8) | (b[0] & 0xFF));
-			return c;
+			return (char)(((b[1] & 0xFF) << 8) | (b[0] & 0xFF));
 		}
 
 		/// <summary>
@@ -57,8 +56,7 @@ namespace PPTSmart
 			for (int i = 0; i < intByte.Length; i++)
 			{
 				// Little-endian: byte i is shifted by 8*i, so {0x01,0x02} gives 0x0201 = 513.
-				int shift = ((int)(intByte[i] < 0 ? intByte[i] + 256 : intByte[i])) << (8 * i);
-				value += shift;
+				value += intByte[i] << (8 * i);
 			}
 			return value;
 		}
